@@ -33,6 +33,7 @@ public static class Player
             Console.WriteLine("usage: Player <Scene>...   scenes: " + string.Join(", ", Scenes.Keys));
             return;
         }
+        EngineLoop.Build(Boot.Build);
         foreach (var scene in args) Load(scene);
         var shown = Screen();
         foreach (var line in shown) Console.WriteLine("| " + line);

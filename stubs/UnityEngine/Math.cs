@@ -3,7 +3,7 @@ using System;
 
 namespace UnityEngine
 {
-    public struct Vector2
+    public partial struct Vector2
     {
         public float x, y;
 
@@ -26,7 +26,7 @@ namespace UnityEngine
         public override string ToString() { return "(" + x.ToString("0.00") + ", " + y.ToString("0.00") + ")"; }
     }
 
-    public struct Vector3
+    public partial struct Vector3
     {
         public float x, y, z;
 
@@ -82,7 +82,7 @@ namespace UnityEngine
         public static Color white { get { return new Color(1, 1, 1); } }
     }
 
-    public static class Mathf
+    public static partial class Mathf
     {
         public static float Abs(float f) { return Math.Abs(f); }
 

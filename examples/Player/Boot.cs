@@ -1,0 +1,9 @@
+using UnityEngine;
+
+/// <summary>The boot objects that the first scene holds and that live on through every scene load.</summary>
+public static class Boot
+{
+    public static void Build()
+    {
+    }
+}
