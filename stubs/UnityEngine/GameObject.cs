@@ -190,7 +190,7 @@ namespace UnityEngine
                 if (parts.Length == 1) return go;
                 var root = go.transform;
                 for (int i = 1; i < parts.Length && root != null; i++) root = root.parent;
-                if (root != null && root.Find(string.Join("/", parts.Skip(1))) == go.transform) return go;
+                if (root != null && root.name == parts[0] && root.Find(string.Join("/", parts.Skip(1))) == go.transform) return go;
             }
             return null;
         }
