@@ -1,6 +1,7 @@
 // Stands in for the Google Cloud Pub/Sub Subscriber server: subscriptions, messages and snapshots held in memory.
 extern alias Game;
 using System;
+using System.Collections;
 using System.Collections.Generic;
 using System.Linq;
 using System.Threading.Tasks;
@@ -37,7 +38,6 @@ namespace GoogleServers
             public List<PubsubMessage> messages;
         }
 
-        static readonly FieldMask.MergeOptions replace = new FieldMask.MergeOptions { ReplaceMessageFields = true, ReplaceRepeatedFields = true, ReplacePrimitiveFields = true };
         readonly Dictionary<string, Sub> subs = new Dictionary<string, Sub>();
         readonly Dictionary<string, Snap> snaps = new Dictionary<string, Snap>();
         long nextId;
@@ -150,7 +150,7 @@ namespace GoogleServers
             var reading = requestStream.MoveNext();
             while (true)
             {
-                if (reading.IsCompleted)
+                if (sub == null || reading.IsCompleted)
                 {
                     if (!await reading)
                     {
@@ -335,13 +335,37 @@ namespace GoogleServers
             }
         }
 
+        /// <summary>Copies the mask's fields (top-level only) from source to target.</summary>
         static void Update(FieldMask mask, IMessage source, IMessage target, MessageDescriptor descriptor)
         {
-            if (mask == null || mask.Paths.Count == 0 || !FieldMask.IsValid(descriptor, mask))
+            var fields = mask?.Paths.Select(descriptor.FindFieldByName).ToList();
+            if (fields == null || fields.Count == 0 || fields.Contains(null))
             {
                 throw GoogleServer.Error(StatusCode.InvalidArgument, "update_mask must name fields of " + descriptor.Name);
             }
-            mask.Merge(source, target, replace);
+            foreach (var field in fields)
+            {
+                var value = field.Accessor.GetValue(source);
+                field.Accessor.Clear(target);
+                if (field.IsMap)
+                {
+                    foreach (DictionaryEntry entry in (IDictionary)value)
+                    {
+                        ((IDictionary)field.Accessor.GetValue(target))[entry.Key] = entry.Value;
+                    }
+                }
+                else if (field.IsRepeated)
+                {
+                    foreach (var item in (IList)value)
+                    {
+                        ((IList)field.Accessor.GetValue(target)).Add(item);
+                    }
+                }
+                else
+                {
+                    field.Accessor.SetValue(target, value);
+                }
+            }
         }
 
         /// <summary>Adds to page the items named under prefix, after the token, up to size (0: all); returns the next token.</summary>
