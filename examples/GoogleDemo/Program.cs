@@ -1,7 +1,6 @@
 extern alias Game;
 using System;
 using System.Linq;
-using System.Threading.Tasks;
 using Google.Bytestream;
 using Google.Cloud.PubSub.V1;
 using Google.Protobuf;
