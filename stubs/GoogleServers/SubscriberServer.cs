@@ -1,7 +1,6 @@
 // Stands in for the Google Cloud Pub/Sub Subscriber server: subscriptions, messages and snapshots held in memory.
 extern alias Game;
 using System;
-using System.Collections;
 using System.Collections.Generic;
 using System.Linq;
 using System.Threading.Tasks;
@@ -47,7 +46,7 @@ namespace GoogleServers
         {
             lock (subs)
             {
-                var sub = Find(subscription);
+                var sub = Find(subs, subscription);
                 message = message.Clone();
                 message.MessageId = (++nextId).ToString();
                 message.PublishTime = Timestamp.FromDateTime(DateTime.UtcNow);
@@ -87,7 +86,7 @@ namespace GoogleServers
         {
             lock (subs)
             {
-                return Task.FromResult(Find(request.Subscription).subscription.Clone());
+                return Task.FromResult(Find(subs, request.Subscription).subscription.Clone());
             }
         }
 
@@ -95,7 +94,7 @@ namespace GoogleServers
         {
             lock (subs)
             {
-                var subscription = Find(request.Subscription?.Name ?? "").subscription;
+                var subscription = Find(subs, request.Subscription?.Name ?? "").subscription;
                 Update(request.UpdateMask, request.Subscription, subscription, Subscription.Descriptor);
                 return Task.FromResult(subscription.Clone());
             }
@@ -115,7 +114,7 @@ namespace GoogleServers
         {
             lock (subs)
             {
-                Find(request.Subscription);
+                Find(subs, request.Subscription);
                 subs.Remove(request.Subscription);
                 return Task.FromResult(new Empty());
             }
@@ -125,7 +124,7 @@ namespace GoogleServers
         {
             lock (subs)
             {
-                Find(request.Subscription).subscription.PushConfig = request.PushConfig;
+                Find(subs, request.Subscription).subscription.PushConfig = request.PushConfig;
                 return Task.FromResult(new Empty());
             }
         }
@@ -138,7 +137,7 @@ namespace GoogleServers
             }
             lock (subs)
             {
-                var sub = Find(request.Subscription);
+                var sub = Find(subs, request.Subscription);
                 return Task.FromResult(new PullResponse { ReceivedMessages = { Take(sub, request.MaxMessages, sub.subscription.AckDeadlineSeconds) } });
             }
         }
@@ -159,7 +158,7 @@ namespace GoogleServers
                     var request = requestStream.Current;
                     lock (subs)
                     {
-                        sub ??= Find(request.Subscription);
+                        sub ??= Find(subs, request.Subscription);
                         if (request.StreamAckDeadlineSeconds > 0)
                         {
                             deadline = request.StreamAckDeadlineSeconds;
@@ -196,7 +195,7 @@ namespace GoogleServers
         {
             lock (subs)
             {
-                Ack(Find(request.Subscription), request.AckIds);
+                Ack(Find(subs, request.Subscription), request.AckIds);
                 return Task.FromResult(new Empty());
             }
         }
@@ -205,7 +204,7 @@ namespace GoogleServers
         {
             lock (subs)
             {
-                Extend(Find(request.Subscription), request.AckIds, request.AckDeadlineSeconds);
+                Extend(Find(subs, request.Subscription), request.AckIds, request.AckDeadlineSeconds);
                 return Task.FromResult(new Empty());
             }
         }
@@ -222,7 +221,7 @@ namespace GoogleServers
                 {
                     throw GoogleServer.Error(StatusCode.AlreadyExists, $"snapshot {request.Name} exists");
                 }
-                var sub = Find(request.Subscription);
+                var sub = Find(subs, request.Subscription);
                 var snapshot = new Snapshot { Name = request.Name, Topic = sub.subscription.Topic, ExpireTime = Timestamp.FromDateTime(DateTime.UtcNow.AddDays(7)), Labels = { request.Labels } };
                 snaps[request.Name] = new Snap { snapshot = snapshot, messages = sub.held.Select(h => h.received.Message).ToList() };
                 return Task.FromResult(snapshot.Clone());
@@ -233,7 +232,7 @@ namespace GoogleServers
         {
             lock (subs)
             {
-                return Task.FromResult(FindSnap(request.Snapshot).snapshot.Clone());
+                return Task.FromResult(Find(snaps, request.Snapshot).snapshot.Clone());
             }
         }
 
@@ -241,7 +240,7 @@ namespace GoogleServers
         {
             lock (subs)
             {
-                var snapshot = FindSnap(request.Snapshot?.Name ?? "").snapshot;
+                var snapshot = Find(snaps, request.Snapshot?.Name ?? "").snapshot;
                 Update(request.UpdateMask, request.Snapshot, snapshot, Snapshot.Descriptor);
                 return Task.FromResult(snapshot.Clone());
             }
@@ -261,7 +260,7 @@ namespace GoogleServers
         {
             lock (subs)
             {
-                FindSnap(request.Snapshot);
+                Find(snaps, request.Snapshot);
                 snaps.Remove(request.Snapshot);
                 return Task.FromResult(new Empty());
             }
@@ -272,11 +271,11 @@ namespace GoogleServers
         {
             lock (subs)
             {
-                var sub = Find(request.Subscription);
+                var sub = Find(subs, request.Subscription);
                 IEnumerable<PubsubMessage> messages = request.TargetCase switch
                 {
                     SeekRequest.TargetOneofCase.Time => sub.log.Where(m => m.PublishTime.CompareTo(request.Time) >= 0),
-                    SeekRequest.TargetOneofCase.Snapshot => FindSnap(request.Snapshot).messages,
+                    SeekRequest.TargetOneofCase.Snapshot => Find(snaps, request.Snapshot).messages,
                     _ => throw GoogleServer.Error(StatusCode.InvalidArgument, "time or snapshot is required"),
                 };
                 sub.held = messages.Select(m => new Held { received = new ReceivedMessage { Message = m } }).ToList();
@@ -284,22 +283,13 @@ namespace GoogleServers
             }
         }
 
-        Sub Find(string name)
+        static T Find<T>(Dictionary<string, T> map, string name)
         {
-            if (!subs.TryGetValue(name, out var sub))
+            if (!map.TryGetValue(name, out var item))
             {
-                throw GoogleServer.Error(StatusCode.NotFound, $"subscription {name} not found");
+                throw GoogleServer.Error(StatusCode.NotFound, $"{name} not found");
             }
-            return sub;
-        }
-
-        Snap FindSnap(string name)
-        {
-            if (!snaps.TryGetValue(name, out var snap))
-            {
-                throw GoogleServer.Error(StatusCode.NotFound, $"snapshot {name} not found");
-            }
-            return snap;
+            return item;
         }
 
         /// <summary>Hands out up to max held messages whose deadline has passed, each under a new ack id.</summary>
@@ -343,29 +333,13 @@ namespace GoogleServers
             {
                 throw GoogleServer.Error(StatusCode.InvalidArgument, "update_mask must name fields of " + descriptor.Name);
             }
-            foreach (var field in fields)
+            // Clear the masked fields in target and the others in a copy of source, then merge the copy in.
+            var part = descriptor.Parser.ParseFrom(source.ToByteString());
+            foreach (var field in descriptor.Fields.InDeclarationOrder())
             {
-                var value = field.Accessor.GetValue(source);
-                field.Accessor.Clear(target);
-                if (field.IsMap)
-                {
-                    foreach (DictionaryEntry entry in (IDictionary)value)
-                    {
-                        ((IDictionary)field.Accessor.GetValue(target))[entry.Key] = entry.Value;
-                    }
-                }
-                else if (field.IsRepeated)
-                {
-                    foreach (var item in (IList)value)
-                    {
-                        ((IList)field.Accessor.GetValue(target)).Add(item);
-                    }
-                }
-                else
-                {
-                    field.Accessor.SetValue(target, value);
-                }
+                field.Accessor.Clear(fields.Contains(field) ? target : part);
             }
+            target.MergeFrom(part.ToByteString());
         }
 
         /// <summary>Adds to page the items named under prefix, after the token, up to size (0: all); returns the next token.</summary>
