@@ -43,6 +43,9 @@ namespace Dravetix.DalrazoLive2DWrapper {
         }
 
         public void PlayAudio(AudioClip clip) {
+            // Plays through the mouth input's source, so the mouth follows the clip.
+            audioMouthInput.AudioInput.clip = clip;
+            audioMouthInput.AudioInput.PlayOneShot(clip);
         }
 
         
