@@ -1,3 +1,4 @@
+using Dravetix.CommonUtilities;
 using UnityEngine;
 
 /// <summary>The boot objects that the first scene holds and that live on through every scene load.</summary>
@@ -5,5 +6,6 @@ public static class Boot
 {
     public static void Build()
     {
+        new GameObject("AssetBundleManager", typeof(AssetBundleManager));
     }
 }

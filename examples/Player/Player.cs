@@ -16,6 +16,7 @@ public static class Player
         new Dictionary<string, (Action, Action<List<string>>)>
         {
             { "Language", (LanguageScene.Build, LanguageScene.Show) },
+            { "Home", (HomeScene.Build, HomeScene.Show) },
         };
 
     static readonly Dictionary<string, Action<string[]>> Commands = new Dictionary<string, Action<string[]>>
@@ -23,6 +24,10 @@ public static class Player
         { "click", args => Click(string.Join(" ", args)) },
         { "wait", args => EngineLoop.RunFor(float.Parse(args[0])) },
         { "show", args => { foreach (var line in Screen()) Console.WriteLine("| " + line); } },
+        { "tap", args => HomeScene.Tap(float.Parse(args[0]), float.Parse(args[1])) },
+        { "drag", args => HomeScene.Drag(float.Parse(args[0]), float.Parse(args[1])) },
+        { "enddrag", args => HomeScene.EndDrag() },
+        { "touch", args => HomeScene.Touch(float.Parse(args[0]), float.Parse(args[1]), float.Parse(args[2]), float.Parse(args[3]), Enum.Parse<TouchPhase>(args[4], true)) },
     };
 
     public static void Main(string[] args)
