@@ -85,25 +85,28 @@ public static class HomeScene
     public static void Tap(float x, float y)
     {
         Input.mousePosition = new Vector3(x, y, 0);
-        ExecuteEvents.Execute(GameObject.Find("HitArea"), new PointerEventData(null) { position = Input.mousePosition }, ExecuteEvents.pointerClickHandler);
+        Send("HitArea", ExecuteEvents.pointerClickHandler);
     }
 
     /// <summary>A drag step over the model image: the image and its hit area get it.</summary>
     public static void Drag(float x, float y)
     {
         Input.mousePosition = new Vector3(x, y, 0);
-        foreach (var name in new[] { "ModelImage", "HitArea" })
-        {
-            ExecuteEvents.Execute(GameObject.Find(name), new PointerEventData(null) { position = Input.mousePosition }, ExecuteEvents.dragHandler);
-        }
+        Send("ModelImage", ExecuteEvents.dragHandler);
+        Send("HitArea", ExecuteEvents.dragHandler);
     }
 
     public static void EndDrag()
     {
-        foreach (var name in new[] { "ModelImage", "HitArea" })
-        {
-            ExecuteEvents.Execute(GameObject.Find(name), new PointerEventData(null) { position = Input.mousePosition }, ExecuteEvents.endDragHandler);
-        }
+        Send("ModelImage", ExecuteEvents.endDragHandler);
+        Send("HitArea", ExecuteEvents.endDragHandler);
+    }
+
+    static void Send<T>(string name, ExecuteEvents.EventFunction<T> function) where T : IEventSystemHandler
+    {
+        var target = GameObject.Find(name);
+        if (target == null) Console.WriteLine("no active object named " + name);
+        else ExecuteEvents.Execute(target, new PointerEventData(null) { position = Input.mousePosition }, function);
     }
 
     /// <summary>
