@@ -1,3 +1,6 @@
+using Dravetix.NativeSoundRecorder;
+using Dravetix.ToshibaTTSWrapper;
+using SelmeLio;
 using UnityEngine;
 
 /// <summary>The boot objects that the first scene holds and that live on through every scene load.</summary>
@@ -5,5 +8,8 @@ public static class Boot
 {
     public static void Build()
     {
+        Object.DontDestroyOnLoad(new GameObject("VoiceSpeak", typeof(AudioSource), typeof(VoiceSpeak)));
+        Object.DontDestroyOnLoad(new GameObject("SoundController", typeof(AudioSource), typeof(SoundController)));
+        new GameObject("VoiceTriggerReceiver", typeof(VoiceTriggerReceiver));
     }
 }

@@ -16,14 +16,19 @@ public static class Player
         new Dictionary<string, (Action, Action<List<string>>)>
         {
             { "Language", (LanguageScene.Build, LanguageScene.Show) },
+            { "Timer", (TimerScene.Build, TimerScene.Show) },
         };
 
     static readonly Dictionary<string, Action<string[]>> Commands = new Dictionary<string, Action<string[]>>
     {
         { "click", args => Click(string.Join(" ", args)) },
-        { "wait", args => EngineLoop.RunFor(float.Parse(args[0])) },
+        { "wait", args => Wait(float.Parse(args[0])) },
+        { "timer", args => TimerScene.StartTimer(double.Parse(args[0])) },
+        { "native", args => Native(args[0], args[1], string.Join(" ", args.Skip(2))) },
         { "show", args => { foreach (var line in Screen()) Console.WriteLine("| " + line); } },
     };
+
+    static List<string> shown = new List<string>();
 
     public static void Main(string[] args)
     {
@@ -35,8 +40,7 @@ public static class Player
         }
         EngineLoop.Build(Boot.Build);
         foreach (var scene in args) Load(scene);
-        var shown = Screen();
-        foreach (var line in shown) Console.WriteLine("| " + line);
+        PrintChanges();
         string input;
         while ((input = Console.ReadLine()) != null)
         {
@@ -51,12 +55,8 @@ public static class Player
             }
             command(words.Skip(1).ToArray());
             EngineLoop.RunFrames(3);
-            var now = Screen();
-            if (words[0] != "show")
-            {
-                foreach (var line in now.Except(shown)) Console.WriteLine("| " + line);
-            }
-            shown = now;
+            if (words[0] == "show") shown = Screen();
+            else PrintChanges();
         }
     }
 
@@ -73,6 +73,32 @@ public static class Player
         var target = GameObject.Find(name);
         if (target == null) Console.WriteLine("no active object named " + name);
         else ExecuteEvents.Execute(target, new PointerEventData(null), ExecuteEvents.pointerClickHandler);
+    }
+
+    /// <summary>Lets the app run for the given seconds, printing each change of the screen as it comes.</summary>
+    static void Wait(float seconds)
+    {
+        var end = Time.realtimeSinceStartup + seconds;
+        do
+        {
+            EngineLoop.RunFrames(1);
+            PrintChanges();
+        } while (Time.realtimeSinceStartup < end);
+    }
+
+    static void PrintChanges()
+    {
+        var now = Screen();
+        foreach (var line in now.Except(shown)) Console.WriteLine("| " + line);
+        shown = now;
+    }
+
+    /// <summary>A native plug-in's message to the named object.</summary>
+    static void Native(string name, string method, string text)
+    {
+        var target = GameObject.Find(name);
+        if (target == null) Console.WriteLine("no active object named " + name);
+        else target.SendMessage(method, text);
     }
 
     /// <summary>Sets a serialized field, as the scene file does before Awake.</summary>

@@ -32,6 +32,7 @@ namespace UnityEngine
 
         static Object LoadFile(string file)
         {
+            if (Path.GetExtension(file) == ".wav") return AudioClip.FromWav(file);
             return new TextAsset(File.ReadAllText(file));
         }
     }

@@ -108,7 +108,7 @@ namespace Dravetix.ToshibaTTSWrapper
                         // When tag replacement yields several texts, the phrase is replaced in
                         // place by one TTS phrase per text. Entries starting with "{" stay tags,
                         // the others become text, and all of them share the original Details list.
-                        if (1 < voiceTexts.Length)
+                        if (voiceTexts != null && 1 < voiceTexts.Length)
                         { // 複数の読み上げ文章が存在したらphraseをTTSとして挿入
 
                             list.RemoveAt(i);
@@ -219,6 +219,10 @@ namespace Dravetix.ToshibaTTSWrapper
                                 (id, clip) => { OnGeneratedVoice(id, clip); });
                             isWaitingResult = true;
                         }
+                        else
+                        {
+                            TTSPhraseList.Remove(phrase);
+                        }
                         break;
                     case PhraseType.Voice:
                         continue;
@@ -274,8 +278,8 @@ namespace Dravetix.ToshibaTTSWrapper
             }
             TTSPhraseList.Remove(phrase);
 
-            // Waits until no TTS phrase is left pending. Phrases that got a prerecorded clip also
-            // stay in the list, so in that case completion is not reported from here.
+            // Waits until no TTS phrase is left pending. Phrases that got a prerecorded clip left
+            // the list when they got it.
             if (TTSPhraseList.Exists(p => p.Type == PhraseType.TTS))
             {
                 return;
