@@ -3,6 +3,7 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using UnityEngine.Events;
 
 namespace UnityEngine.SceneManagement
 {
@@ -11,8 +12,13 @@ namespace UnityEngine.SceneManagement
         public string name { get; internal set; }
     }
 
+    public enum LoadSceneMode { Single, Additive }
+
     public static class SceneManager
     {
+        /// <summary>Told after each scene has loaded and woken, before its Start.</summary>
+        public static event UnityAction<Scene, LoadSceneMode> sceneLoaded;
+
         /// <summary>The scenes of the build: each name with the code that builds it.</summary>
         public static readonly Dictionary<string, Action> buildSettings = new Dictionary<string, Action>();
 
@@ -33,6 +39,7 @@ namespace UnityEngine.SceneManagement
                 foreach (var root in EngineLoop.Roots.Where(g => !g.dontDestroyOnLoad).ToList()) root.DestroyNow();
                 active = new Scene { name = sceneName };
                 EngineLoop.Build(build);
+                sceneLoaded?.Invoke(active, LoadSceneMode.Single);
             });
         }
     }
