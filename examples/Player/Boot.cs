@@ -5,5 +5,8 @@ public static class Boot
 {
     public static void Build()
     {
+        new GameObject("Purchaser", typeof(SelmeLio.Purchaser));
+        new GameObject("DownloadManager", typeof(Dravetix.CommonUtilities.DownloadManager));
+        new GameObject("StackSceneManager", typeof(SelmeLio.StackSceneManager));
     }
 }

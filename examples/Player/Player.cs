@@ -16,12 +16,14 @@ public static class Player
         new Dictionary<string, (Action, Action<List<string>>)>
         {
             { "Language", (LanguageScene.Build, LanguageScene.Show) },
+            { "Closet", (ClosetScene.Build, ClosetScene.Show) },
         };
 
     static readonly Dictionary<string, Action<string[]>> Commands = new Dictionary<string, Action<string[]>>
     {
         { "click", args => Click(string.Join(" ", args)) },
         { "wait", args => EngineLoop.RunFor(float.Parse(args[0])) },
+        { "teleport", args => ClosetScene.Teleport(args[0]) },
         { "show", args => { foreach (var line in Screen()) Console.WriteLine("| " + line); } },
     };
 
