@@ -13,5 +13,8 @@ public static class Boot
         Object.DontDestroyOnLoad(new GameObject("VoiceSpeak", typeof(AudioSource), typeof(VoiceSpeak)));
         Object.DontDestroyOnLoad(new GameObject("SoundController", typeof(AudioSource), typeof(SoundController)));
         new GameObject("VoiceTriggerReceiver", typeof(VoiceTriggerReceiver));
+        new GameObject("Purchaser", typeof(SelmeLio.Purchaser));
+        new GameObject("DownloadManager", typeof(Dravetix.CommonUtilities.DownloadManager));
+        new GameObject("StackSceneManager", typeof(SelmeLio.StackSceneManager));
     }
 }

@@ -18,6 +18,7 @@ public static class Player
             { "Language", (LanguageScene.Build, LanguageScene.Show) },
             { "Home", (HomeScene.Build, HomeScene.Show) },
             { "Timer", (TimerScene.Build, TimerScene.Show) },
+            { "Closet", (ClosetScene.Build, ClosetScene.Show) },
         };
 
     static readonly Dictionary<string, Action<string[]>> Commands = new Dictionary<string, Action<string[]>>
@@ -26,6 +27,7 @@ public static class Player
         { "wait", args => Wait(float.Parse(args[0])) },
         { "timer", args => TimerScene.StartTimer(double.Parse(args[0])) },
         { "native", args => Native(args[0], args[1], string.Join(" ", args.Skip(2))) },
+        { "teleport", args => ClosetScene.Teleport(args[0]) },
         { "show", args => { foreach (var line in Screen()) Console.WriteLine("| " + line); } },
         { "tap", args => HomeScene.Tap(float.Parse(args[0]), float.Parse(args[1])) },
         { "drag", args => HomeScene.Drag(float.Parse(args[0]), float.Parse(args[1])) },
