@@ -128,7 +128,7 @@ public class ClosetTests : EngineTest
             {
                 Click("DownloadYes");
                 Assert.True(Active("ChangeCostume"));
-                Assert.Contains("着替えますか？", Logs);
+                Assert.True(EngineLoop.RunUntil(() => Dravetix.ToshibaTTSWrapper.VoiceSpeak.instance.Speaker.clip?.name == "着替えますか？", 20));
                 Assert.True(EngineLoop.RunUntil(() => File.ReadAllText(Path.Combine(dataPath, "Inventory.csv")).Contains("downloaded,costume_school"), 20));
             }
             finally { server.Kill(); }

@@ -54,6 +54,7 @@ public class Live2DTests : EngineTest
         Assert.NotNull(model.transform.Find("Parameters/ParamEyeROpen").GetComponent<CubismEyeBlinkParameter>());
         Assert.NotNull(model.transform.Find("Parameters/ParamMouthOpenY").GetComponent<CubismMouthParameter>());
         Assert.Equal(10f, model.GetComponent<CubismAudioMouthInput>().Gain);
+        Assert.Same(Dravetix.ToshibaTTSWrapper.VoiceSpeak.instance.Speaker, model.GetComponent<CubismAudioMouthInput>().AudioInput);
         Assert.False(((GameObject)model.GetComponent<CubismLookController>().Target).activeSelf);
         // ParamBodyAngleX comes with a look parameter but is not configured: it loses it.
         Assert.Equal(new[] { ("ParamAngleX", CubismLookAxis.X, 1f), ("ParamAngleY", CubismLookAxis.Y, 1f), ("ParamEyeBallX", CubismLookAxis.X, 0.5f), ("ParamEyeBallY", CubismLookAxis.Y, 0.5f) },
@@ -216,8 +217,8 @@ public class Live2DTests : EngineTest
         Assert.Null(AssetBundleManager.instance.GetLive2D("costume_default", "costume_other"));
         Assert.Null(AssetBundleManager.instance.GetLive2D("costume_none", "costume_none"));
 
-        var model = Home(() => Live2DMain.SetActiveCloth("costume_school", "costume_school", "costume_school"));
-        Assert.Equal("costume_school(Clone)", model.name);
+        SelmeLio.SaveData.Inventory.SetActiveCostume("costume_school");
+        Assert.Equal("costume_school(Clone)", Home().name);
     }
 
     [Fact]

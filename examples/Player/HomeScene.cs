@@ -4,6 +4,7 @@ using System.Linq;
 using System.Reflection;
 using Dravetix.DalrazoLive2DWrapper;
 using Live2D.Cubism.Framework.LookAt;
+using SelmeLio;
 using UnityEngine;
 using UnityEngine.Events;
 using UnityEngine.EventSystems;
@@ -63,8 +64,8 @@ public static class HomeScene
         main.displayImage = modelImage.GetComponent<RawImage>();
         main.renderTexture = new RenderTexture(1024, 1024, 24);
 
-        // merge: active costume from SaveData
-        Live2DMain.SetActiveCloth("costume_default", "costume_default", "costume_default");
+        var costume = SaveData.Inventory.GetActiveCostume();
+        Live2DMain.SetActiveCloth(costume.itemID, costume.bundleId, costume.bundleId);
     }
 
     static AnimationClip[] Clips(params string[] names) { return names.Select(n => new AnimationClip { name = n }).ToArray(); }

@@ -1,3 +1,4 @@
+using Dravetix.ToshibaTTSWrapper;
 using UnityEngine;
 using UnityEngine.UI;
 
@@ -36,15 +37,44 @@ namespace SelmeLio
         /// <summary>「ダウンロードしますか？」</summary>
         public static void PlayDownloadShimasuka()
         {
-            // merge: speak through the voice code
-            Debug.Log("データをダウンロードしますか？");
+            Speak("データをダウンロードしますか？");
         }
 
         /// <summary>「着替えますか？」</summary>
         public static void PlayKigaemasuka()
         {
-            // merge: speak through the voice code
-            Debug.Log("着替えますか？");
+            Speak("着替えますか？");
+        }
+
+        private static void Speak(string line)
+        {
+            var speakPart = new SpeakPart { Text = line, PhraseList = { new Phrase { Type = PhraseType.TTS, Text = line } } };
+            var voice = new Voice();
+            var audioClipCreate = new AudioClipCreate(speakPart, voice);
+            audioClipCreate.SetOnGeneratedScripts(voice);
+            audioClipCreate.SetGeneratedClips(voice);
+            audioClipCreate.GenerateClips(speakPart);
+        }
+
+        /// <summary>
+        /// The closet's lines have no tags: each is said as written, through VoiceSpeak.
+        /// </summary>
+        private class Voice : ITagProcessor, AudioClipCreate.IOnGenerateScripts, AudioClipCreate.IOnGenerateClips
+        {
+            public string[] ReplaceToVoiceText(string tag, string text)
+            {
+                return new[] { text };
+            }
+
+            public void OnGenerateScripts(string script)
+            {
+                Debug.Log(script);
+            }
+
+            public void OnGeneratedClips(Phrase[] clips)
+            {
+                VoiceSpeak.instance.Play(clips);
+            }
         }
     }
 }

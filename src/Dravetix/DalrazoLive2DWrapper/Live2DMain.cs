@@ -6,6 +6,7 @@ using System.Linq;
 using Live2D.Cubism.Framework.LookAt;
 using Live2D.Cubism.Rendering;
 using Dravetix.CommonUtilities;
+using Dravetix.ToshibaTTSWrapper;
 using UnityEngine;
 using UnityEngine.UI;
 
@@ -220,6 +221,8 @@ namespace Dravetix.DalrazoLive2DWrapper {
                 lookController.Target = lookAtTarget;
                 mouthInput            = live2dGameObject.GetComponent<CubismAudioMouthInput>();
                 mouthInput.Gain       = mouthOpenGain;
+                // 喋っている声で口が動くように
+                mouthAudioSource      = VoiceSpeak.instance.Speaker;
             }
 
             #endregion
