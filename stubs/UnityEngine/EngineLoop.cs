@@ -271,22 +271,11 @@ namespace UnityEngine
         public override bool keepWaiting { get { return !predicate(); } }
     }
 
-    public sealed class WaitWhile : CustomYieldInstruction
-    {
-        readonly Func<bool> predicate;
-
-        public WaitWhile(Func<bool> predicate) { this.predicate = predicate; }
-
-        public override bool keepWaiting { get { return predicate(); } }
-    }
-
     public static partial class Time
     {
         static readonly System.Diagnostics.Stopwatch clock = System.Diagnostics.Stopwatch.StartNew();
 
         public static float time { get; private set; }
-
-        public static float deltaTime { get; private set; }
 
         public static int frameCount { get; private set; }
 
@@ -294,9 +283,7 @@ namespace UnityEngine
 
         internal static void NextFrame()
         {
-            var now = realtimeSinceStartup;
-            deltaTime = now - time;
-            time = now;
+            time = realtimeSinceStartup;
             frameCount++;
         }
     }

@@ -26,16 +26,12 @@ namespace UnityEngine.Events
             }
             return copy;
         }
-
-        public void RemoveAllListeners() { listeners.Clear(); }
     }
 
     [Serializable]
     public class UnityEvent : UnityEventBase
     {
         public void AddListener(UnityAction call) { listeners.Add(call); }
-
-        public void RemoveListener(UnityAction call) { listeners.Remove(call); }
 
         public void Invoke() { foreach (UnityAction listener in listeners.ToList()) listener(); }
     }
@@ -44,8 +40,6 @@ namespace UnityEngine.Events
     public class UnityEvent<T0> : UnityEventBase
     {
         public void AddListener(UnityAction<T0> call) { listeners.Add(call); }
-
-        public void RemoveListener(UnityAction<T0> call) { listeners.Remove(call); }
 
         public void Invoke(T0 arg0) { foreach (UnityAction<T0> listener in listeners.ToList()) listener(arg0); }
     }

@@ -150,16 +150,6 @@ namespace UnityEngine
             foreach (Transform child in transform) child.gameObject.CollectInChildren(result, includeInactive);
         }
 
-        public T GetComponentInParent<T>()
-        {
-            for (var t = transform; t != null; t = t.parent)
-            {
-                var c = t.gameObject.GetComponent<T>();
-                if (c != null) return c;
-            }
-            return default(T);
-        }
-
         /// <summary>Calls the named method, private ones too, on every MonoBehaviour of this object.</summary>
         public void SendMessage(string methodName, object value = null, SendMessageOptions options = SendMessageOptions.RequireReceiver)
         {

@@ -14,8 +14,6 @@ namespace UnityEngine
         public Quaternion rotation = Quaternion.identity;
         public Vector3 localScale = Vector3.one;
 
-        public Quaternion localRotation { get { return rotation; } set { rotation = value; } }
-
         public Vector3 position
         {
             get { return parent == null ? localPosition : parent.position + localPosition; }
@@ -43,8 +41,6 @@ namespace UnityEngine
             if (!wasActive && gameObject.activeInHierarchy) gameObject.Activate();
             else if (wasActive && !gameObject.activeInHierarchy) gameObject.Deactivate();
         }
-
-        public int GetSiblingIndex() { return parent == null ? 0 : parent.children.IndexOf(this); }
 
         /// <summary>Finds a descendant by name or by a path such as "Parameters/ParamEyeLOpen".</summary>
         public Transform Find(string path)
