@@ -88,18 +88,18 @@ public class ClosetTests : EngineTest
     {
         var closet = OpenCloset();
         // 75 + padding 10 + 10 + (row 100 + spacing 20) per row
-        Click("CHARACTER");
+        Player.Click("CHARACTER");
         Assert.Equal(new[] { "costume_default", "costume_school", "voiceset_genki" }, Rows(closet));
         Assert.Equal(455, closet.content.sizeDelta.y);
         Assert.Equal(new[] { "ALL_off", "CHARACTER_on", "OTHER_off", "frame_CHARACTER" },
             new[] { "ALL", "CHARACTER", "OTHER", "TabFrame" }.Select(n => GameObject.Find(n).GetComponent<Image>().sprite.name));
 
-        Click("OTHER");
+        Player.Click("OTHER");
         Assert.Equal(new[] { "alarm_voice_0" }, Rows(closet));
         Assert.Equal(215, closet.content.sizeDelta.y);
         Assert.Equal("frame_OTHER", closet.itemList.TabFrame.sprite.name);
 
-        Click("ALL");
+        Player.Click("ALL");
         Assert.Equal(4, Rows(closet).Length);
         Assert.Equal(575, closet.content.sizeDelta.y);
     }
@@ -108,16 +108,16 @@ public class ClosetTests : EngineTest
     public void BuyingACostumeIsDeclinedByTheStoreThenPaidDownloadedAndOffered()
     {
         OpenCloset();
-        Click("costume_school");
+        Player.Click("costume_school");
         Assert.Equal("制服", GameObject.Find("PurchaseConfirmationCostume/Name").GetComponent<Text>().text);
         Assert.Equal("costume_school_picture", GameObject.Find("ModelCostume").GetComponent<Image>().sprite.name);
-        Click("PurchaseYes");
+        Player.Click("PurchaseYes");
         Assert.True(EngineLoop.RunUntil(() => Active("Base"), 10));
         Assert.Contains("Purchase Failed Reason : PaymentDeclined", Logs);
 
         UnityPurchasing.pays = true;
-        Click("costume_school");
-        Click("PurchaseYes");
+        Player.Click("costume_school");
+        Player.Click("PurchaseYes");
         Assert.True(EngineLoop.RunUntil(() => Active("DownloadYes"), 10));
         Assert.False(Active("PurchaseYes"));
         Assert.Contains("データをダウンロードしますか？", Logs);
@@ -126,7 +126,7 @@ public class ClosetTests : EngineTest
         {
             try
             {
-                Click("DownloadYes");
+                Player.Click("DownloadYes");
                 Assert.True(Active("ChangeCostume"));
                 Assert.True(EngineLoop.RunUntil(() => Dravetix.ToshibaTTSWrapper.VoiceSpeak.instance.Speaker.clip?.name == "着替えますか？", 20));
                 Assert.True(EngineLoop.RunUntil(() => File.ReadAllText(Path.Combine(dataPath, "Inventory.csv")).Contains("downloaded,costume_school"), 20));
@@ -144,14 +144,14 @@ public class ClosetTests : EngineTest
         EngineLoop.RunFrames(1);
         Assert.Equal(new[] { "おはようボイス", "¥120", "アラームのボイス枠を1つ増やします" },
             new[] { "Name", "Price", "Description" }.Select(n => GameObject.Find("PurchaseConfirmationUnlockAlarmVoiceSlot/" + n).GetComponent<Text>().text));
-        Click("UnlockYes");
+        Player.Click("UnlockYes");
         Assert.True(EngineLoop.RunUntil(() => Active("Base"), 10));
         Assert.Contains("Purchase Failed Reason : PaymentDeclined", Logs);
 
         UnityPurchasing.pays = true;
         ClosetScene.Teleport("alarm_voice_0");
         EngineLoop.RunFrames(1);
-        Click("UnlockYes");
+        Player.Click("UnlockYes");
         Assert.True(EngineLoop.RunUntil(() => Active("Base"), 10));
         Assert.Equal(1, SaveData.Inventory.unlockedAlarmVoiceIndex);
         Assert.Equal("alarm_voice_1", Rows(closet).Last());
@@ -164,10 +164,10 @@ public class ClosetTests : EngineTest
         EngineLoop.Build(Boot.Build);
         Player.Load("Language");
         Player.Load("Closet");
-        Click("ArrowRight");
+        Player.Click("ArrowRight");
         Assert.Contains(Logs, l => l.StartsWith("今はキャラが１体しかない"));
 
-        Click("Back");
+        Player.Click("Back");
         EngineLoop.RunFrames(2);
         Assert.Equal("Language", SceneManager.GetActiveScene().name);
         Assert.NotNull(UnityEngine.Object.FindObjectOfType<LanguageSelectionToggleGroup>());
@@ -185,9 +185,9 @@ public class ClosetTests : EngineTest
         Assert.Equal("owned worn purchased", Markers("costume_default"));
 
         // a bought costume opens the change panel; wearing it moves the worn marker
-        Click("costume_school");
+        Player.Click("costume_school");
         Assert.True(Active("ChangeCostume"));
-        Click("ChangeYes");
+        Player.Click("ChangeYes");
         Assert.Equal("worn purchased", Markers("costume_school"));
         Assert.Equal("owned purchased", Markers("costume_default"));
         Assert.Equal(3, Rows(closet).Count(r => r.StartsWith("alarm")));

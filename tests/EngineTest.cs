@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using UnityEngine;
-using UnityEngine.EventSystems;
 using Xunit;
 
 // The engine and the app keep static state, as Unity does: tests run one at a time.
@@ -21,9 +20,4 @@ public abstract class EngineTest : IDisposable
     void OnLog(string condition, string stackTrace, LogType type) { lock (Logs) Logs.Add(condition); }
 
     public void Dispose() { Application.logMessageReceived -= OnLog; }
-
-    protected static void Click(string name)
-    {
-        ExecuteEvents.Execute(GameObject.Find(name), new PointerEventData(null), ExecuteEvents.pointerClickHandler);
-    }
 }

@@ -18,12 +18,12 @@ public class LocalizationTests : EngineTest
         Assert.Equal(Enum.GetNames(typeof(LanguageType)), toggles.Select(t => t.LanguageType.ToString()));
         Assert.Equal(new[] { true, false }, toggles.Select(t => t.Toggle.isOn));
 
-        Click("English");
+        Player.Click("English");
         Assert.Equal(LanguageType.English, LocalizationMain.CurrentLanguage);
         Assert.Equal(new[] { false, true }, toggles.Select(t => t.Toggle.isOn));
 
         // The toggle that is on stays on when tapped again.
-        Click("English");
+        Player.Click("English");
         Assert.True(toggles[1].Toggle.isOn);
         Assert.Equal(LanguageType.English, LocalizationMain.CurrentLanguage);
     }
