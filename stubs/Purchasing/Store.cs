@@ -1,5 +1,9 @@
 // Stand-in for Unity IAP (the store): it answers every purchase unpaid (PaymentDeclined) unless a test's
 // own call sets it to pay; nothing in the app or the Player can. Answers come at the next frame.
+using System.Runtime.CompilerServices;
+
+[assembly: InternalsVisibleTo("Tests")]
+
 namespace UnityEngine.Purchasing
 {
     public enum PurchaseFailureReason { PurchasingUnavailable, ExistingPurchasePending, ProductUnavailable, SignatureInvalid, UserCancelled, PaymentDeclined, DuplicateTransaction, Unknown }

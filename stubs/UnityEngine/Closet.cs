@@ -1,9 +1,5 @@
 // Stand-in for the Unity engine: the members that the closet screen calls (the activity indicator, the
 // vertical layout group with its padding and spacing), holding their values only.
-using System.Runtime.CompilerServices;
-
-[assembly: InternalsVisibleTo("Tests")]
-
 namespace UnityEngine
 {
     public static class Handheld
