@@ -109,13 +109,6 @@ namespace UnityEngine
             }
         }
 
-        /// <summary>Runs frames for the given seconds of real time.</summary>
-        public static void RunFor(float seconds)
-        {
-            var end = Time.realtimeSinceStartup + seconds;
-            do { RunFrames(1); } while (Time.realtimeSinceStartup < end);
-        }
-
         /// <summary>Runs frames until the condition holds or the seconds run out; tells whether it held.</summary>
         public static bool RunUntil(Func<bool> condition, float timeoutSeconds = 30f)
         {
