@@ -105,7 +105,7 @@ public class ClosetTests : EngineTest
     }
 
     [Fact]
-    public void BuyingACostumeIsDeclinedByTheStoreThenPaidDownloadedAndOffered()
+    public void BuyingACostumeAndAVoiceSetIsDeclinedByTheStoreThenPaid()
     {
         OpenCloset();
         Player.Click("costume_school");
@@ -115,7 +115,22 @@ public class ClosetTests : EngineTest
         Assert.True(EngineLoop.RunUntil(() => Active("Base"), 10));
         Assert.Contains("Purchase Failed Reason : PaymentDeclined", Logs);
 
+        Player.Click("voiceset_genki");
+        Player.Click("VoiceSetYes");
+        Assert.True(EngineLoop.RunUntil(() => Active("Base"), 10));
+        Assert.Equal("price ¥370", Markers("voiceset_genki"));
+
         UnityPurchasing.pays = true;
+        Player.Click("voiceset_genki");
+        Player.Click("VoiceSetYes");
+        Assert.True(EngineLoop.RunUntil(() => Active("Base"), 10));
+        Assert.Equal("owned purchased", Markers("voiceset_genki"));
+        Player.Click("voiceset_genki");
+        Assert.Equal(new[] { "元気ボイス", "元気いっぱいに話すボイスセット" },
+            new[] { "Name", "Description" }.Select(n => GameObject.Find("VoiceSetInformation/" + n).GetComponent<Text>().text));
+        Player.Click("InformationBack");
+        Assert.True(Active("Base"));
+
         Player.Click("costume_school");
         Player.Click("PurchaseYes");
         Assert.True(EngineLoop.RunUntil(() => Active("DownloadYes"), 10));

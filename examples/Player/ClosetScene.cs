@@ -74,6 +74,7 @@ public static class ClosetScene
         voiceSet.nameTag = Label("Name", panel);
         voiceSet.priceTag = Label("Price", panel);
         voiceSet.descriptionTag = Label("Description", panel);
+        Button("VoiceSetYes", panel, voiceSet.OnClick_ButtonYes_PurchaseConfirmation);
         Button("VoiceSetNo", panel, voiceSet.OnClick_ButtonNo_PurchaseConfirmation);
 
         panel = manager.closetVoiceSetInformation = Panel("VoiceSetInformation", canvas);
