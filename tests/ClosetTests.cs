@@ -14,11 +14,11 @@ using Xunit;
 
 public class ClosetTests : EngineTest
 {
-    readonly string dataPath = Directory.CreateTempSubdirectory("closet").FullName;
+    readonly string dataPath;
 
     public ClosetTests()
     {
-        Application.persistentDataPath = dataPath;
+        Application.persistentDataPath = dataPath = TempFolder("closet");
         UnityPurchasing.pays = false;
         foreach (var scene in Player.Scenes) SceneManager.buildSettings[scene.Key] = scene.Value.build;
     }

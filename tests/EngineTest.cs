@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.IO;
 using UnityEngine;
 using Xunit;
 
@@ -10,6 +11,7 @@ using Xunit;
 public abstract class EngineTest : IDisposable
 {
     protected readonly List<string> Logs = new List<string>();
+    readonly List<string> folders = new List<string>();
 
     protected EngineTest()
     {
@@ -19,5 +21,18 @@ public abstract class EngineTest : IDisposable
 
     void OnLog(string condition, string stackTrace, LogType type) { lock (Logs) Logs.Add(condition); }
 
-    public void Dispose() { Application.logMessageReceived -= OnLog; }
+    /// <summary>A new folder in the system's temp folder, removed when the test ends.</summary>
+    protected string TempFolder(string prefix)
+    {
+        folders.Add(Directory.CreateTempSubdirectory(prefix).FullName);
+        return folders[folders.Count - 1];
+    }
+
+    public void Dispose()
+    {
+        Application.logMessageReceived -= OnLog;
+        foreach (var folder in folders) Directory.Delete(folder, true);
+        // the app's own data folder again, not the removed one
+        Application.persistentDataPath = null;
+    }
 }

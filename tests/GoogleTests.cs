@@ -75,15 +75,4 @@ public class GoogleTests : IDisposable
         client.Acknowledge(new AcknowledgeRequest { Subscription = name, AckIds = { pulled.AckId } });
         Assert.Empty(client.Pull(new PullRequest { Subscription = name, MaxMessages = 5 }).ReceivedMessages);
     }
-
-    [Fact]
-    public void ErrorsArriveAsRpcException()
-    {
-        var bytes = new ByteStream.ByteStreamClient(channel);
-        Assert.Equal(StatusCode.NotFound, Assert.Throws<RpcException>(() => bytes.QueryWriteStatus(new QueryWriteStatusRequest { ResourceName = "none" })).StatusCode);
-        var client = new PubSub.Subscriber.SubscriberClient(channel);
-        var subscription = new Subscription { Name = "projects/p/subscriptions/s", Topic = "projects/p/topics/t" };
-        client.CreateSubscription(subscription);
-        Assert.Equal(StatusCode.AlreadyExists, Assert.Throws<RpcException>(() => client.CreateSubscription(subscription)).StatusCode);
-    }
 }

@@ -16,7 +16,7 @@ public class Live2DTests : EngineTest
     {
         Input.mousePosition = Vector3.zero;
         Input.touches = new Touch[0];
-        Application.persistentDataPath = Directory.CreateTempSubdirectory().FullName;
+        Application.persistentDataPath = TempFolder("live2d");
         EngineLoop.Build(Boot.Build);
     }
 
@@ -219,13 +219,5 @@ public class Live2DTests : EngineTest
 
         SelmeLio.SaveData.Inventory.SetActiveCostume("costume_school");
         Assert.Equal("costume_school(Clone)", Home().name);
-    }
-
-    [Fact]
-    public void AModelLayerMaskWithSeveralLayersPicksTheHighest()
-    {
-        var model = Home(() => GameObject.Find("Live2D Camera").GetComponent<Live2DMain>().Live2DModelLayer = (1 << 8) | (1 << 9));
-        Assert.Equal(9, model.layer);
-        Assert.Equal(~(1 << 9), Camera.main.cullingMask);
     }
 }

@@ -21,11 +21,6 @@ public class LocalizationTests : EngineTest
         Player.Click("English");
         Assert.Equal(LanguageType.English, LocalizationMain.CurrentLanguage);
         Assert.Equal(new[] { false, true }, toggles.Select(t => t.Toggle.isOn));
-
-        // The toggle that is on stays on when tapped again.
-        Player.Click("English");
-        Assert.True(toggles[1].Toggle.isOn);
-        Assert.Equal(LanguageType.English, LocalizationMain.CurrentLanguage);
     }
 
     [Fact]

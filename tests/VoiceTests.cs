@@ -17,8 +17,8 @@ class VoiceListener : ITagProcessor, AudioClipCreate.IOnGenerateScripts, AudioCl
     {
         switch (tag)
         {
-            case "{time}": return new[] { "残り", "{minutes}", "ですよ。" };
-            case "{minutes}": return new[] { "1分", "2秒" };
+            case "{time}": return new[] { "{minutes}", "ですよ。" };
+            case "{minutes}": return new[] { "残り", "1分", "2秒" };
             case "{unknown}": return null;
             default: return new[] { text };
         }

@@ -200,7 +200,7 @@ namespace Dravetix.ToshibaTTSWrapper
             bool isWaitingResult = false;
             List<Phrase> list = PhraseListList[pSpeakPart];
             // ToPlayPhraseList keeps the full play order. TTSPhraseList shrinks as each synthesis
-            // result arrives.
+            // result arrives; a phrase that gets a prerecorded clip leaves it below, at once.
             ToPlayPhraseList = new List<Phrase>(list);
             TTSPhraseList = new List<Phrase>(list);
             for (int i=0;i<list.Count;i++)
