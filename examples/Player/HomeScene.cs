@@ -107,7 +107,7 @@ public static class HomeScene
     {
         var target = GameObject.Find(name);
         if (target == null) Console.WriteLine("no active object named " + name);
-        else ExecuteEvents.Execute(target, new PointerEventData(null) { position = Input.mousePosition }, function);
+        else ExecuteEvents.Execute(target, new PointerEventData(null), function);
     }
 
     /// <summary>

@@ -3,7 +3,7 @@ using UnityEngine;
 
 namespace Live2D.Cubism.Framework
 {
-    public enum CubismParameterBlendMode { Override, Additive, Multiply }
+    public enum CubismParameterBlendMode { Additive, Multiply }
 
     /// <summary>Marks a parameter that the eye blink controller drives.</summary>
     public class CubismEyeBlinkParameter : MonoBehaviour { }

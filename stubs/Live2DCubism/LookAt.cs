@@ -3,7 +3,7 @@ using UnityEngine;
 
 namespace Live2D.Cubism.Framework.LookAt
 {
-    public enum CubismLookAxis { X, Y, Z }
+    public enum CubismLookAxis { X, Y }
 
     /// <summary>A parameter that follows the look target along Axis, scaled by Factor.</summary>
     public class CubismLookParameter : MonoBehaviour

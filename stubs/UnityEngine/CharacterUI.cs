@@ -16,7 +16,7 @@ namespace UnityEngine.UI
 
     public partial class AspectRatioFitter : EventSystems.UIBehaviour
     {
-        public enum AspectMode { None, FitInParent }
+        public enum AspectMode { FitInParent }
 
         public AspectMode aspectMode;
         public float aspectRatio = 1f;

@@ -16,8 +16,6 @@ namespace UnityEngine.EventSystems
     public class PointerEventData : BaseEventData
     {
         public PointerEventData(EventSystem eventSystem) : base(eventSystem) { }
-
-        public Vector2 position;
     }
 
     public class EventSystem : UIBehaviour { }

@@ -53,31 +53,12 @@ namespace UnityEngine
 
     public struct Vector3Int
     {
-        public int x, y, z;
-
-        public Vector3Int(int x, int y, int z) { this.x = x; this.y = y; this.z = z; }
-
-        public static Vector3Int zero { get { return new Vector3Int(0, 0, 0); } }
-
-        public override string ToString() { return "(" + x + ", " + y + ", " + z + ")"; }
+        public static Vector3Int zero { get { return new Vector3Int(); } }
     }
 
     public struct Quaternion
     {
-        public float x, y, z, w;
-
-        public Quaternion(float x, float y, float z, float w) { this.x = x; this.y = y; this.z = z; this.w = w; }
-
-        public static Quaternion identity { get { return new Quaternion(0, 0, 0, 1); } }
-    }
-
-    public struct Color
-    {
-        public float r, g, b, a;
-
-        public Color(float r, float g, float b, float a = 1) { this.r = r; this.g = g; this.b = b; this.a = a; }
-
-        public static Color white { get { return new Color(1, 1, 1); } }
+        public static Quaternion identity { get { return new Quaternion(); } }
     }
 
     public static partial class Mathf
@@ -109,11 +90,9 @@ namespace UnityEngine
     [AttributeUsage(AttributeTargets.Class, AllowMultiple = true)]
     public sealed class RequireComponent : Attribute
     {
-        public Type m_Type0, m_Type1;
+        public Type m_Type0;
 
         public RequireComponent(Type requiredComponent) { m_Type0 = requiredComponent; }
-
-        public RequireComponent(Type requiredComponent, Type requiredComponent2) { m_Type0 = requiredComponent; m_Type1 = requiredComponent2; }
     }
 
     public partial class Sprite : Object

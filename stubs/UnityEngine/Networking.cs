@@ -8,7 +8,7 @@ namespace UnityEngine.Networking
 {
     public class UnityWebRequest : IDisposable
     {
-        public enum Result { InProgress, Success, ConnectionError, ProtocolError }
+        public enum Result { Success, ConnectionError, ProtocolError }
 
         static readonly HttpClient client = new HttpClient();
 
@@ -40,7 +40,7 @@ namespace UnityEngine.Networking
                     result = Result.ConnectionError;
                     error = e.Message;
                 }
-                operation.isDone = true;
+                operation.done = true;
             });
             return operation;
         }
@@ -55,9 +55,7 @@ namespace UnityEngine.Networking
 
     public class UnityWebRequestAsyncOperation : YieldInstruction
     {
-        volatile bool done;
-
-        public bool isDone { get { return done; } internal set { done = value; } }
+        internal volatile bool done;
 
         internal override bool KeepWaiting { get { return !done; } }
     }

@@ -2,7 +2,7 @@
 // rendering would use.
 namespace UnityEngine
 {
-    public enum TransparencySortMode { Default, Orthographic }
+    public enum TransparencySortMode { Orthographic }
 
     /// <summary>A camera; it draws nothing. Its screen is pixelWidth x pixelHeight pixels.</summary>
     public partial class Camera : Behaviour

@@ -9,7 +9,6 @@ namespace UnityEngine.UI
 {
     public partial class Graphic : UIBehaviour
     {
-        public Color color = Color.white;
         public bool raycastTarget = true;
 
         public RectTransform rectTransform { get { return transform as RectTransform; } }
@@ -27,12 +26,7 @@ namespace UnityEngine.UI
         public string text = "";
     }
 
-    public partial class Selectable : UIBehaviour
-    {
-        public bool interactable = true;
-
-        public bool IsInteractable() { return interactable && IsActive(); }
-    }
+    public partial class Selectable : UIBehaviour { }
 
     public partial class Button : Selectable, IPointerClickHandler
     {
@@ -43,7 +37,7 @@ namespace UnityEngine.UI
 
         public void OnPointerClick(PointerEventData eventData)
         {
-            if (IsInteractable()) onClick.Invoke();
+            onClick.Invoke();
         }
     }
 
@@ -61,7 +55,6 @@ namespace UnityEngine.UI
 
         public ToggleGroup group
         {
-            get { return m_Group; }
             set
             {
                 m_Group?.toggles.Remove(this);
@@ -73,7 +66,7 @@ namespace UnityEngine.UI
         }
 
         /// <summary>
-        /// In a group that allows no switch-off, the one toggle that is on stays on; turning one on turns
+        /// In a group, the one toggle that is on stays on; turning one on turns
         /// the others off. Listeners hear each change.
         /// </summary>
         public bool isOn
@@ -82,7 +75,7 @@ namespace UnityEngine.UI
             set
             {
                 if (m_IsOn == value) return;
-                if (!value && m_Group != null && !m_Group.allowSwitchOff) return;
+                if (!value && m_Group != null) return;
                 m_IsOn = value;
                 if (value && m_Group != null) m_Group.NotifyToggleOn(this);
                 onValueChanged.Invoke(value);
@@ -91,7 +84,7 @@ namespace UnityEngine.UI
 
         public void OnPointerClick(PointerEventData eventData)
         {
-            if (IsInteractable()) isOn = !isOn;
+            isOn = !isOn;
         }
 
         internal void SetOffFromGroup()
@@ -103,8 +96,6 @@ namespace UnityEngine.UI
 
     public partial class ToggleGroup : UIBehaviour
     {
-        public bool allowSwitchOff;
-
         internal readonly List<Toggle> toggles = new List<Toggle>();
 
         internal void NotifyToggleOn(Toggle on)
