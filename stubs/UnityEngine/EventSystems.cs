@@ -20,10 +20,7 @@ namespace UnityEngine.EventSystems
 
     public class EventSystem : UIBehaviour { }
 
-    public class UIBehaviour : MonoBehaviour
-    {
-        public bool IsActive() { return isActiveAndEnabled; }
-    }
+    public class UIBehaviour : MonoBehaviour { }
 
     public static partial class ExecuteEvents
     {
