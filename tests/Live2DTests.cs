@@ -45,7 +45,8 @@ public class Live2DTests : EngineTest
     [Fact]
     public void CharacterAppearsWithItsComponentsAndOnlyTheConfiguredLookParameters()
     {
-        var model = Home();
+        // A configured mouth parameter that the model lacks is passed over.
+        var model = Home(() => GameObject.Find("Live2D Camera").GetComponent<Live2DMain>().Set("mouthOpenParameterNames", new[] { "ParamMouthOpenY", "ParamMouthForm" }));
         Assert.Equal("costume_default(Clone)", model.name);
         Assert.Equal("costume_default", model.GetComponent<ModelSetting>().clothPrefab.clothName);
         Assert.Equal("Character", model.GetComponent<Animator>().runtimeAnimatorController.name);
@@ -70,6 +71,13 @@ public class Live2DTests : EngineTest
         Assert.True(Live2DMain.instance.GetComponent<ModelController>().enabled);
         Assert.False(GameObject.Find("HitArea").GetComponent<ZoomDrag>().enabled);
         Assert.True(image.GetComponent<TouchLook>().enabled);
+
+        // Choosing a cloth again replaces the model and its look target.
+        Live2DMain.SetActiveCloth("costume_default", "costume_default", "costume_default");
+        EngineLoop.RunFrames(1);
+        Assert.Single(EngineLoop.Roots, g => g.name == "costume_default(Clone)");
+        Assert.Single(EngineLoop.Roots, g => g.name == "Live2D Look Target");
+        Assert.NotSame(model, Live2DMain.instance.live2dGameObject);
     }
 
     [Fact]
@@ -118,6 +126,13 @@ public class Live2DTests : EngineTest
     {
         Home();
         var camera = Live2DMain.instance.GetComponent<Camera>();
+
+        // A second finger joining a held one sets the baselines too: 80 pixels more still pans.
+        Input.touches = new[] { new Touch { position = new Vector2(400, 800), phase = TouchPhase.Stationary }, new Touch { position = new Vector2(600, 800), phase = TouchPhase.Began } };
+        EngineLoop.RunFrame();
+        HomeScene.Touch(360, 800, 640, 800, TouchPhase.Moved);
+        Assert.Equal(1.2f, camera.orthographicSize, 4);
+        HomeScene.Touch(360, 800, 640, 800, TouchPhase.Ended);
 
         // A change of 80 pixels still pans (here by nothing, the midpoint stays); 81 zooms.
         HomeScene.Touch(400, 800, 600, 800, TouchPhase.Began);

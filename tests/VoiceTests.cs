@@ -97,6 +97,12 @@ public class VoiceTests : EngineTest
         Assert.False(first);
         Assert.Equal(new[] { -1, -1, 100 }, raised);
         Assert.Equal(new[] { true, true, true, false }, listener.Playing);
+
+        // Stop ends the sound and the sequence, and tells the observers.
+        voice.Play(new[] { Say() });
+        voice.Stop();
+        Assert.False(voice.Speaker.isPlaying);
+        Assert.Equal(new[] { true, true, true, false, true, false }, listener.Playing);
     }
 
     [Fact]

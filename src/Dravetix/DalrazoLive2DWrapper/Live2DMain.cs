@@ -33,7 +33,7 @@ namespace Dravetix.DalrazoLive2DWrapper {
                 get {
                     if (_clothPrefab == null) {
                         _clothPrefab =
-                            AssetBundleManager.instance.GetLive2D(Live2DMain.clothBundleID, Live2DMain.clothBundleID);
+                            AssetBundleManager.instance.GetLive2D(Live2DMain.clothBundleID, Live2DMain.clothPrefabName);
                     }
 
                     return _clothPrefab;
@@ -159,7 +159,7 @@ namespace Dravetix.DalrazoLive2DWrapper {
         private static string clothPrefabName;
         /// <summary>
         /// Static so a cloth can be chosen before any Live2DMain exists; each call on a live
-        /// instance runs Init again and instantiates a new model.
+        /// instance runs Init again and replaces the model with a new one.
         /// </summary>
         public static  void   SetActiveCloth(string newClothName, string newClothBundleID, string prefabname) {
             Debug.Log("SetActiveCloth:" + newClothName);
@@ -191,6 +191,10 @@ namespace Dravetix.DalrazoLive2DWrapper {
                 return;
             }
 
+            if (live2dGameObject != null) {
+                Destroy(live2dGameObject);
+            }
+
             live2dGameObject = Instantiate(active);
 
             AddBlinkComponentToInstantiatedLive2D();
@@ -214,6 +218,10 @@ namespace Dravetix.DalrazoLive2DWrapper {
 
             // The look target and the component lookups are made only in play mode.
             if (Application.isPlaying) {
+                if (lookAtTarget != null) {
+                    Destroy(lookAtTarget);
+                }
+
                 lookAtTarget = new GameObject("Live2D Look Target");
                 lookAtTarget.AddComponent<CubismLookTargetBehaviour>();
                 lookAtTarget.SetActive(false);
@@ -345,8 +353,11 @@ namespace Dravetix.DalrazoLive2DWrapper {
 
             foreach (string name in mouthOpenParameterNames) {
                 Transform t = instantiated.Find(name);
-                // Unlike the look loop, a missing mouth parameter name is not skipped and throws
-                // here.
+                // As in the look loop, a name the model lacks is skipped.
+                if (t == null) {
+                    continue;
+                }
+
                 CubismParameter cubismParameter = t.gameObject.GetComponent<CubismParameter>();
                 CubismMouthParameter component = this.AddOrGetComponent<CubismMouthParameter>(t.gameObject);
             }

@@ -57,9 +57,9 @@ namespace Dravetix.DalrazoLive2DWrapper {
                 var touchZero = Input.GetTouch(0);
                 var touchOne = Input.GetTouch(1);
 
-                // Only a new first touch resets the baselines; a second finger joining later keeps
-                // the older distance.
-                if (touchZero.phase == TouchPhase.Began) {
+                // A new touch of either finger resets the baselines, so a second finger joining
+                // later starts from the distance it makes.
+                if (touchZero.phase == TouchPhase.Began || touchOne.phase == TouchPhase.Began) {
                     startPosition[0] = touchZero.position;
                     startPosition[1] = touchOne.position;
                     nowDisPosition = Vector2.Distance(touchZero.position, touchOne.position);

@@ -181,14 +181,22 @@ namespace Dravetix.ToshibaTTSWrapper
         }
 
         /// <summary>
-        /// Neither the audio nor IsNowPlay is reset, and listeners get no stop notice.
+        /// Stops the audio and the running sequence; its callback never fires, and listeners of a
+        /// sequence still playing get the stop notice.
         /// </summary>
         public void Stop()
         {
             if (coroutine != null)
             {
+                if (Speaker.isPlaying)
+                    Speaker.Stop();
                 StopCoroutine(coroutine);
                 coroutine = null;
+                if (IsNowPlay)
+                {
+                    IsNowPlay = false;
+                    PlayingVoiceObserver.Notify(IsNowPlay);
+                }
             }
         }
     }
