@@ -86,7 +86,15 @@ public class ClosetTests : EngineTest
     [Fact]
     public void TabsShowTheirRowsWithTheContentHeightAndTheTabImages()
     {
-        var closet = OpenCloset();
+        // A tab tapped while the rows are still being created filters the rows made after it too.
+        EngineLoop.Build(Boot.Build);
+        Player.Load("Closet");
+        var closet = ClosetManager.singleton;
+        Player.Click("OTHER");
+        Assert.True(EngineLoop.RunUntil(() => closet.isInstantiatingItem, 10));
+        Assert.Equal(new[] { "alarm_voice_0" }, Rows(closet));
+        Assert.Equal(215, closet.content.sizeDelta.y);
+
         // 75 + padding 10 + 10 + (row 100 + spacing 20) per row
         Player.Click("CHARACTER");
         Assert.Equal(new[] { "costume_default", "costume_school", "voiceset_genki" }, Rows(closet));
@@ -137,11 +145,16 @@ public class ClosetTests : EngineTest
         Assert.False(Active("PurchaseYes"));
         Assert.Contains("データをダウンロードしますか？", Logs);
 
+        // With no asset server the download fails and is not recorded.
+        Player.Click("DownloadYes");
+        Assert.True(EngineLoop.RunUntil(() => Logs.Any(l => l.StartsWith("Download failed")), 20));
+        Assert.DoesNotContain("downloaded,", File.ReadAllText(Path.Combine(dataPath, "Inventory.csv")));
+
         using (var server = StartAssetServer())
         {
             try
             {
-                Player.Click("DownloadYes");
+                PurchaseConfirmationCostume.singleton.OnClick_ButtonYes_DataDownloadConfirmation();
                 Assert.True(Active("ChangeCostume"));
                 Assert.True(EngineLoop.RunUntil(() => Dravetix.ToshibaTTSWrapper.VoiceSpeak.instance.Speaker.clip?.name == "着替えますか？", 20));
                 Assert.True(EngineLoop.RunUntil(() => File.ReadAllText(Path.Combine(dataPath, "Inventory.csv")).Contains("downloaded,costume_school"), 20));

@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using System.Reflection;
 using SelmeLio;
 using Dravetix.ToshibaTTSWrapper;
 using UnityEngine;
@@ -59,6 +60,13 @@ public class TimerTests : EngineTest
         Timer_Instance.DestroyInstance();
 
         Assert.True(EngineLoop.RunUntil(() => plays.Playing.Count(p => p) == 2, 30));
+
+        // A message between ten and fifteen minutes left waits for the five-minute mark.
+        TimerScene.StartTimer(800.9);
+        var counterAndWait = new object[] { 0, 0 };
+        typeof(Timer_Instance).GetMethod("SetWhenNextDialogueWillShow", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(Timer_Instance.instance, counterAndWait);
+        Assert.InRange((int)counterAndWait[1], 490, 500);
+        Timer_Instance.DestroyInstance();
     }
 
     [Fact]

@@ -451,7 +451,7 @@ namespace SelmeLio
                 Selection selection = Instantiate(selectionPrefab);
 
                 selection.transform.SetParent(content);
-                selection.rectTransform.localScale = Vector2.one;
+                selection.rectTransform.localScale = Vector3.one;
                 selection.LoadItemData(itemDatas[i]);
 
                 selections.Add(selection);
@@ -459,6 +459,9 @@ namespace SelmeLio
             }
 
             isInstantiatingItem = true;
+            // A tab chosen while rows were still being created also filters the rows made since.
+            if (itemList.Tab == Closet_ItemList.SelectionTab.megumin) SetContentItemToCharacterItemOnly();
+            if (itemList.Tab == Closet_ItemList.SelectionTab.other) SetContentItemToGeneralItem();
             // This tells Purchaser that the closet rows have finished loading.
             Purchaser.isLoadItemCompleted = true;
         }
@@ -487,12 +490,11 @@ namespace SelmeLio
         /// </summary>
         private void SetContentItemToCharacterItemOnly()
         {
-            // This relies on selections[i] matching itemDatas[i], and on every row having been
-            // created already. If a tab is tapped while rows are still loading, the index can go
-            // past the end of selections.
+            // This relies on selections[i] matching itemDatas[i]. While rows are still loading only
+            // the rows made so far are filtered; the rest are counted as shown until they exist.
             int itemListNumberFilter = itemDatas.Count;
 
-            for (int i = 0; i < itemDatas.Count; i++)
+            for (int i = 0; i < selections.Count; i++)
             {
                 if (itemDatas[i] is AlarmVoice)
                 {
@@ -518,7 +520,7 @@ namespace SelmeLio
             // height counts just those rows.
             int itemListNumberFilter = itemDatas.Count;
 
-            for (int i = 0; i < itemDatas.Count; i++)
+            for (int i = 0; i < selections.Count; i++)
             {
                 if (!(itemDatas[i] is AlarmVoice))
                 {

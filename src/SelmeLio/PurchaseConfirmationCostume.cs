@@ -146,8 +146,9 @@ namespace SelmeLio
 
         public void DownloadFinishCallback(bool result)
         {
-            // The download is recorded whatever the result is, true or false.
-            SaveData.Inventory.DownloadItemData(selectedItemData.itemID);
+            // Only a download that succeeded is recorded.
+            if (result)
+                SaveData.Inventory.DownloadItemData(selectedItemData.itemID);
         }
     }
 }

@@ -138,8 +138,8 @@ namespace SelmeLio
                                         300;                              //delay selama 5 menit dengan waktu remaining
 
                 // Example: 1800 s remaining gives 1500, which is capped to 600, so messages repeat
-                // every 10 minutes.
-                if (nextWaitTimeInSeconds > 300) //remaining wait time
+                // every 10 minutes; 800 s gives 500, so the next message comes at 300 s.
+                if (nextWaitTimeInSeconds > 600) //remaining wait time
                     nextWaitTimeInSeconds =
                         600;
 
@@ -258,9 +258,10 @@ namespace SelmeLio
             DontDestroyOnLoad(instance.gameObject);
             instance.timer = Timer.instance;
 
-            instance.SetupAlarmText();
-            // The static field is set only after the coroutines have been started.
+            // The static field is set before the coroutines start, since with under a second left
+            // UpdateSecond ends, and destroys the instance, inside SetupAlarmText.
             Timer_Instance.instance = instance;
+            instance.SetupAlarmText();
             return instance;
         }
 
