@@ -33,12 +33,12 @@ public static class ClosetScene
         // Base: the tabs and the scrolled list
         var panel = manager.closetBase = Node("Base", canvas.transform);
         var frame = Node("TabFrame", panel.transform, typeof(Image)).GetComponent<Image>();
-        var tabs = new[] { ("ALL", (UnityAction)manager.OnClick_Tab1), ("CHARACTER", manager.OnClick_Tab2), ("OTHER", manager.OnClick_Tab3) }
+        var tabs = new (string name, UnityAction onClick)[] { ("ALL", manager.OnClick_Tab1), ("CHARACTER", manager.OnClick_Tab2), ("OTHER", manager.OnClick_Tab3) }
             .Select((tab, i) =>
             {
-                var button = Button(tab.Item1, panel, tab.Item2);
+                var button = Button(tab.name, panel, tab.onClick);
                 return button.AddComponent<Closet_ItemListTab>().Set("tabText", button.GetComponent<Image>())
-                    .Set("ON", new Sprite(tab.Item1 + "_on")).Set("OFF", new Sprite(tab.Item1 + "_off")).Set("frame", new Sprite("frame_" + tab.Item1))
+                    .Set("ON", new Sprite(tab.name + "_on")).Set("OFF", new Sprite(tab.name + "_off")).Set("frame", new Sprite("frame_" + tab.name))
                     .Set("mySelectionTab", (Closet_ItemList.SelectionTab)i).Set("itemList", itemList);
             }).ToArray();
         itemList.Set("tabs", tabs).Set("tabFrame", frame);
@@ -138,8 +138,8 @@ public static class ClosetScene
                 lines.Add("rows: " + string.Join(", ", rows.Select(r => r.name)));
                 foreach (var row in rows)
                 {
-                    var markers = new[] { (row.MessageOwned, "[owned]"), (row.MessageOnSuit, "[wearing]"), (row.Purchased, "[purchased]") }
-                        .Where(m => m.Item1.gameObject.activeSelf).Select(m => m.Item2);
+                    var markers = new (Image marker, string text)[] { (row.MessageOwned, "[owned]"), (row.MessageOnSuit, "[wearing]"), (row.Purchased, "[purchased]") }
+                        .Where(m => m.marker.gameObject.activeSelf).Select(m => m.text);
                     lines.Add("  row " + row.name + ": " + row.itemName + " " + (row.Price.gameObject.activeSelf ? row.itemPrice : "") + " " + string.Join(" ", markers));
                 }
                 continue;
